@@ -218,7 +218,7 @@ namespace SnapShotWinform.Tests
         }
 
         [Fact]
-        public void SnapShot_SavesFrameToChosenFileAndClipboard_CancelStaysPaused()
+        public void SnapShot_SavesFrameToChosenFile_CancelStaysPaused()
         {
             var path = SnapShot(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png"));
             using (var image = Image.FromFile(path))
