@@ -164,14 +164,16 @@ namespace SnapShotWinform
         private void setUp_Click(object sender, EventArgs e)
         {
             this.savePlayState();
-            new SetUpForm().ShowDialog();
+            using (var setUpForm = new SetUpForm())
+                setUpForm.ShowDialog();
             this.recoverPlayState();
         }
 
         private void about_Click(object sender, EventArgs e)
         {
             this.savePlayState();
-            new AboutBox().ShowDialog();
+            using (var aboutBox = new AboutBox())
+                aboutBox.ShowDialog();
             this.recoverPlayState();
         }
 
@@ -233,7 +235,8 @@ namespace SnapShotWinform
 
             if (Properties.Settings.Default.CopyToClipboard)
             {
-                Clipboard.SetDataObject(Image.FromFile(path));
+                using (var image = Image.FromFile(path))
+                    Clipboard.SetDataObject(new Bitmap(image));
             }
 
             // savePath changes only when the snapshot is kept as a chosen file; the view button
@@ -245,6 +248,7 @@ namespace SnapShotWinform
             }
             else
             {
+                File.Delete(path);
                 path = null;
                 viewSnapShot.Visible = false;
             }
@@ -298,6 +302,7 @@ namespace SnapShotWinform
         private void changeMediaPosition(object sender, EventArgs e)
         {
             vlcControl.Position = ((float)seekBar.Value / (float)seekBar.Maximum);
+            this.setAnchorPosition();
         }
 
         private void playControl_Click(object sender, EventArgs e)

@@ -175,6 +175,13 @@ namespace SnapShotWinform.Tests
             Click("prev1");
             Wait(() => Vlc.Time == anchor + 60);
             Assert.False(Vlc.IsPlaying);
+
+            // A step after dragging the seek bar counts from the new spot.
+            var seekBar = Get<TrackBar>("seekBar");
+            seekBar.Value = seekBar.Maximum / 2;
+            Raise(seekBar, "OnScroll", EventArgs.Empty);
+            Click("next1");
+            Wait(() => Math.Abs(Vlc.Time - 5020) < 100);
         }
 
         [Fact]
