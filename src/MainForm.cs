@@ -351,7 +351,6 @@ namespace SnapShotWinform
 
         private void OnVlcOpening(object sender, VlcMediaPlayerOpeningEventArgs e)
         {
-            var currentMedia = vlcControl.GetCurrentMedia();
             this.BeginInvoke(new MethodInvoker(this.onVlcOpening));
         }
 
