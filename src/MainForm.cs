@@ -389,9 +389,8 @@ namespace SnapShotWinform
             this.BeginInvoke(new MethodInvokerF(setMediaLength), e.NewLength);
         }
 
-        void setMediaLength(float l) {
-            TimeSpan t = TimeSpan.FromMilliseconds(
-                Convert.ToDouble(l));
+        void setMediaLength(float length) {
+            TimeSpan t = TimeSpan.FromMilliseconds(length);
 
             mediaDuration.Text = string.Format("{0:00}:{1:00}:{2:00}.{3:000}",
             t.Hours, t.Minutes, t.Seconds, t.Milliseconds);
